@@ -39,7 +39,7 @@ namespace AzmongirSource
             AzmonDataAccess.creatconnection();
             string q = @"Select idstu as[شماره دانشجویی],namestu as [نام],familystu as [نام خانوادگی],standardcode as [کداستاندارد],reshte as [رشته] from tbl_student";
             SqlDataAdapter da = new SqlDataAdapter(q, connection);
-            DataTable dt = new DataTable(); ;
+            DataTable dt = new DataTable();
             da.Fill(dt);
             // Fill leaves an already open connection open, so it is closed here.
             connection.Close();
